@@ -1,5 +1,7 @@
 using SMath.Manager;
 using SMath.Math;
+using SMath.Math.Numeric;
+using MathNet.Numerics.LinearAlgebra;
 using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -28,6 +30,12 @@ namespace MatlabCppMathLibrary
         public virtual TermInfo GetTermInfo(string lang)
         {
             return new TermInfo(info.Text, info.Type, "(X) rounds the elements of X to the nearest integers towards minus infinity.", FunctionSections.Regular, true, new ArgumentInfo[] { new ArgumentInfo(ArgumentSections.Optional) });
+        }
+
+        public virtual bool NumericEvaluation(Term value, TNumber[] args, ref TNumber result)
+        {
+            result = new TNumber(Matrix<double>.Build.DenseOfArray((double[,])args[0].obj).Map(Math.Floor).ToArray());
+            return true;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -3,6 +3,8 @@ using SMath;
 using SMath.Manager;
 using SMath.Math.Symbolic;
 using SMath.Math.Numeric;
+using System.Numerics;
+using MathNet.Numerics.LinearAlgebra;
 
 namespace MatlabCppMathLibrary
 {
@@ -16,8 +18,7 @@ namespace MatlabCppMathLibrary
 		}
 
 		/// <summary>
-		/// childCount is passed straight into the Term as its argument count, while GetTermInfo
-		/// describes two arguments, a matrix and a function.
+		/// childCount is passed straight into the Term as its argument count: two, a matrix and a function.
 		/// </summary>
 		public mwfunm(int childCount)
 		{
@@ -39,10 +40,15 @@ namespace MatlabCppMathLibrary
 
 		public virtual bool NumericEvaluation(Term value, TNumber[] args, ref TNumber result)
 		{
+			var evd = Matrix<double>.Build.DenseOfArray((double[,])args[0].obj).ToComplex().Evd();
+			var fun = (Func<Complex, Complex>)args[1].obj;
+			var f = evd.EigenVectors * Matrix<Complex>.Build.DiagonalOfDiagonalVector(evd.EigenValues.Map(fun)) * evd.EigenVectors.Inverse();
+			result = new TNumber(f.Real().ToArray());
 			return true;  
 		}
 
 		public static int[] Arguments = new int[]{
+			2
 		};
 
 		#region IDisposable
