@@ -27,10 +27,8 @@ namespace MatlabCppMathLibrary
 
 		public virtual TermInfo GetTermInfo(string lang)
 		{
-			string desciption = "(A,FUN) for a matrix argument A, evaluates the matrix version of the function FUN.";
-
 			// ArgumentInfo entries follow call order, so A comes before FUN.
-			return new TermInfo(info.Text, info.Type, desciption,
+			return new TermInfo(info.Text, info.Type, "(A,FUN) for a matrix argument A, evaluates the matrix version of the function FUN.",
 				FunctionSections.None,
 				true,
 				new ArgumentInfo(ArgumentSections.Matrix),  // A
